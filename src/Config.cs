@@ -39,9 +39,9 @@ namespace WinQRAssistant
       // default true.
       bool.TryParse(Ini.ReadString("Options", "SaveQRText", "false", 1024), out SaveQRText);
       bool.TryParse(Ini.ReadString("Options", "InstanQRText", "true", 1024), out InstanQRText);
-      QRLog = Path.GetDirectoryName(Application.ExecutablePath) + "\\QRLOG.txt";
+      QRLog = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "QRLOG.txt");
       TextEncoding = Ini.ReadString("Options", "Encoding", "UTF-8", 1024);
-      if (!QRUtils.GetAllEncodings().Contains(TextEncoding))
+      if (!QRUtils.GetAllEncodings().Contains(TextEncoding, StringComparer.OrdinalIgnoreCase))
       {
         TextEncoding = "UTF-8";
       }

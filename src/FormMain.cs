@@ -135,7 +135,8 @@ namespace WinQRAssistant
     private void FormMain_SizeChanged(object sender, EventArgs e)
     {
       ResetPicSize();
-      SetPlayerSize();
+      // Autoscaling resizes the form before its handle exists, when BeginInvoke cannot post yet.
+      if (IsHandleCreated) SetPlayerSize();
       
     }
 
@@ -193,15 +194,6 @@ namespace WinQRAssistant
       if (!ScanImage((Bitmap)picQR.Image)) 
       {
         tsslMsg.Text = "没有从截图中识别出二维码";
-      }
-      else
-      {
-        // ScanImage has already logged a successful decode when SaveQRText is on, so this writes
-        // the same text a second time.
-        if (Config.SaveQRText)
-        {
-          SaveQRDecodeLog(txtQRText.Text);
-        }
       }
       this.Show();
       this.Focus();
@@ -418,7 +410,7 @@ namespace WinQRAssistant
             // Zero-pads the 1-based index to the digit count of the total, e.g. 120 lines give
             // "list_007.png" for the seventh.
             string name = filename + "_" + new string('0', qrlist.Count.ToString().Length - (i + 1).ToString().Length) + (i + 1).ToString()+".png";
-            image.Save(fdiag.SelectedPath + "\\" + name, ImageFormat.Png);
+            image.Save(Path.Combine(fdiag.SelectedPath, name), ImageFormat.Png);
           }
           string s = string.Format("二维码生成完毕,共生成 {0} 张二维码图片",qrlist.Count);
           MessageBox.Show(s);
@@ -614,9 +606,9 @@ namespace WinQRAssistant
 
     private void pd_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
     {
-      // Both coordinates use QRXCordinate, so the image is drawn on the diagonal at that offset.
+      // The image is drawn at the options' print offset (X, Y).
       e.Graphics.DrawImage(picQR.Image, new PointF(
-        Config.QRXCordinate, Config.QRXCordinate));
+        Config.QRXCordinate, Config.QRYCordinate));
     }
 
     private void SetPlayerSize()

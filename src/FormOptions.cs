@@ -62,6 +62,7 @@ namespace WinQRAssistant
       Config.TextEncoding = cmbEncoding.SelectedValue?.ToString();
       if (string.IsNullOrEmpty(Config.TextEncoding))
         Config.TextEncoding = "UTF-8";
+      Config.Ini.WriteString("Options", "Encoding", Config.TextEncoding);
       Config.Ini.WriteString("Options", "Printer", cmbPrinter.Text);
       Config.PrinterName = cmbPrinter.Text;
       // The X and Y values have no range check, and bad text stores 0.

@@ -557,13 +557,9 @@ namespace WinQRAssistant
     {
       if (File.Exists(Config.QRLog))
       {
-        Process p = new Process();
-        ProcessStartInfo info = new ProcessStartInfo()
-        {
-          FileName = Config.QRLog
-        };
-        p.StartInfo = info;
-        p.Start();
+        // ShellExecute opens the log with its default program, as it opens links; Mono's
+        // Process.Start refuses a document that is not executable.
+        WINAPI.ShellExecute(IntPtr.Zero, "open", Config.QRLog, "", "", 5);
       }
       else
       {

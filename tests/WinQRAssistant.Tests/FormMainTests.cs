@@ -81,5 +81,121 @@ namespace WinQRAssistant.Tests
       Assert.Equal("第二个摄像头", Text.Text);
       Assert.Equal(1, Config.CamIndex);
     }
+
+    /// <summary>Shows a QR picture of text at the screen's top-left corner.</summary>
+    static Form ShowOnScreen(string text)
+    {
+      var form = new Form
+      {
+        FormBorderStyle = FormBorderStyle.None,
+        StartPosition = FormStartPosition.Manual,
+        Location = Point.Empty,
+        ClientSize = new Size(300, 300),
+        BackgroundImage = QRUtils.GenQRImage(text, "UTF-8", 300, Color.Black, 4)
+      };
+      form.Show();
+      Ui.PumpUntil(() => false, 500);
+      return form;
+    }
+
+    static void Drag(Form screen, MouseButtons button, int x1, int y1, int x2, int y2)
+    {
+      Ui.Call(screen, "FormScreen_MouseDown", screen, new MouseEventArgs(button, 1, x1, y1, 0));
+      Ui.Call(screen, "FormScreen_MouseMove", screen, new MouseEventArgs(button, 0, x2, y2, 0));
+      Ui.Call(screen, "FormScreen_MouseUp", screen, new MouseEventArgs(button, 1, x2, y2, 0));
+    }
+
+    [Fact]
+    public void RegionAndPictureDecodesAreLoggedOnceEachAndNotWhileLoggingIsOff()
+    {
+      Config.QRLog = Ui.TempFile("QRLOG.txt");
+      File.Delete(Config.QRLog);
+      Config.SaveQRText = true;
+      main.ScanImageFile(Ui.QRFile("picture 图片", "log.png"));
+      using (ShowOnScreen("region 截图"))
+      {
+        Ui.WhenShown(f => f is FormScreen, screen => Drag(screen, MouseButtons.Left, 320, 320, 0, 0));
+        Ui.Call(main, "ScanSnapshot");
+        Assert.Equal("region 截图", Text.Text);
+
+        Ui.WhenShown(f => f is FormScreen, screen => Drag(screen, MouseButtons.Right, 0, 0, 320, 320));
+        Ui.Call(main, "ScanSnapshot");
+        Assert.Equal("没有从截图中识别出二维码", Status);
+      }
+      Config.SaveQRText = false;
+      main.ScanImageFile(Ui.QRFile("not logged", "nolog.png"));
+      Assert.Equal(new[] { "picture 图片", "region 截图" }, File.ReadAllLines(Config.QRLog));
+    }
+
+    [Fact]
+    public void WholeScreenScanDecodesACodeOnTheScreen()
+    {
+      using (ShowOnScreen("whole screen 全屏"))
+      {
+        Ui.Call(main, "ScanScreenshot");
+      }
+      Assert.Equal("whole screen 全屏", Text.Text);
+    }
+
+    [Fact]
+    public void PrintsThePictureAtTheOptionsXAndY()
+    {
+      Text.Text = "print 打印";
+      Config.QRXCordinate = 100;
+      Config.QRYCordinate = 300;
+      Config.printerSettings = new PrinterSettings();
+      var preview = new PreviewPrintController();
+      Ui.Get<PrintDocument>(main, "pd").PrintController = preview;
+      Ui.Click(main, "tsmiFilePrintQR_Click");
+
+      var page = (Bitmap)preview.GetPreviewPageInfo().Single().Image;
+      Func<int, int, bool> dark = (x, y) => page.GetPixel(x, y).GetBrightness() < 0.5;
+      int top = Enumerable.Range(0, page.Height).First(y => Enumerable.Range(0, page.Width).Any(x => dark(x, y)));
+      int left = Enumerable.Range(0, page.Width).First(x => Enumerable.Range(0, page.Height).Any(y => dark(x, y)));
+      Assert.InRange(left - 100, 1, 60);
+      Assert.InRange(top - 300 - (left - 100), -1, 1);
+    }
+
+    [Fact]
+    public void DoubleClickedLinkAndTheLogOpenThroughXdgOpen()
+    {
+      string record = Ui.TempFile("browser.log"), browser = Ui.TempFile("browser.sh");
+      File.Delete(record);
+      File.WriteAllText(browser, "#!/bin/sh\necho \"$1\" >> " + record + "\n");
+      System.Diagnostics.Process.Start("chmod", "+x " + browser).WaitForExit();
+      // xdg-open hands a link to $BROWSER, and a text file to the user's default program for text.
+      string apps = Ui.TempFile("applications");
+      Directory.CreateDirectory(apps);
+      File.WriteAllText(Path.Combine(apps, "defaults.list"), "[Default Applications]\ntext/plain=recorder.desktop\n");
+      File.WriteAllText(Path.Combine(apps, "recorder.desktop"), "[Desktop Entry]\nType=Application\nName=recorder\nExec=" + browser + " %f\n");
+      Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.GetDirectoryName(apps));
+      Environment.SetEnvironmentVariable("BROWSER", browser);
+      Config.QRLog = Ui.TempFile("QRLOG-open.txt");
+      File.WriteAllText(Config.QRLog, "logged\n");
+
+      Text.Text = "https://example.com/x";
+      Ui.Click(main, "TxtQRText_DoubleClick");
+      Ui.Click(main, "tsmiOpenQRLog_Click");
+      Assert.True(Ui.PumpUntil(() => File.Exists(record) && File.ReadAllLines(record).Length == 2));
+      Assert.Equal(new[] { Config.QRLog, "https://example.com/x" }, File.ReadAllLines(record).OrderBy(l => l));
+    }
+
+    [Fact]
+    public void HelpShowsTheUpdateLogAndTheAboutBox()
+    {
+      string log = null, about = null;
+      Ui.WhenShown(f => f is FormShowText, f => { log = ((FormShowText)f).Content; f.Close(); });
+      Ui.Click(main, "tsmiHelpUpdateLog_Click");
+      Ui.WhenShown(f => f is FormAbout, f =>
+      {
+        about = string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text));
+        Ui.Click(f, "btnOK_Click");
+      });
+      Ui.Click(main, "LblAboutMe_Click");
+      Assert.Contains("WinQRAssistant v1.0", log);
+      Assert.Contains("WinQRAssistant", about);
+      Assert.Contains("v1.0", about);
+      Assert.Contains("VelleRio@52pojie", about);
+    }
   }
 }

@@ -36,7 +36,6 @@ namespace WinQRAssistant
       // lstCameras
       // 
       this.lstCameras.FormattingEnabled = true;
-      this.lstCameras.ItemHeight = 12;
       this.lstCameras.Location = new System.Drawing.Point(12, 12);
       this.lstCameras.Name = "lstCameras";
       this.lstCameras.Size = new System.Drawing.Size(260, 100);

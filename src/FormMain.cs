@@ -149,6 +149,8 @@ namespace WinQRAssistant
       Config.LoadConfig();
       tsmiSaveQRToLog.Checked = Config.SaveQRText;
       tsmiGenQRInstantly.Checked = Config.InstanQRText;
+      // Lays out the picture and the player again now that autoscaling has scaled the controls.
+      FormMain_SizeChanged(this, e);
       
     }
 

@@ -82,10 +82,14 @@ namespace WinQRAssistant
       txtQRText.Clear();
       
       if (string.IsNullOrEmpty(szImageFile)) return;
-      Bitmap bmp = new Bitmap(szImageFile);
+      Bitmap bmp;
+      // A file that is not a picture gets the same message as a picture with no code.
+      try { bmp = new Bitmap(szImageFile); }
+      catch { tsslMsg.Text = "没有在文件中找到二维码图片"; return; }
       string restext = QRUtils.ScanQRCodeFromBitmap(bmp);
       if (!string.IsNullOrEmpty(restext))
       {
+        bmp.Dispose();
         txtQRText.Text = restext;
         picQR.Image = QRUtils.GenQRImage(txtQRText.Text,Config.TextEncoding,Config.QRWidth,Config.QRFrontColor,Config.QRMargin);
         if (Config.SaveQRText)
@@ -238,7 +242,7 @@ namespace WinQRAssistant
       {
         ScanImageFile(ofDiag.FileName);
         // ScanImageFile shows the source bitmap even when decoding fails, so picQR.Image is null
-        // here only for an empty file name.
+        // here only for an empty file name or a file that is not a picture.
         if (picQR.Image == null)
           tsslMsg.Text = "没有在文件中找到二维码图片";
       }
@@ -299,6 +303,7 @@ namespace WinQRAssistant
         // picked; a cancelled chooser leaves it at -1.
         if (Config.CamIndex < 0)
         {
+          this.BeginInvoke(new System.Action(() => btnScanFromCamera.Enabled = true));
           return false;
         }
         FilterInfoCollection videoDevices = new FilterInfoCollection(FilterCategory.VideoInputDevice);
@@ -325,10 +330,13 @@ namespace WinQRAssistant
              inteval = System.Math.Abs(System.Environment.TickCount - startime);
              Application.DoEvents();
            } while (bmp == null && inteval < 5000);
-           // With no frame after the timeout, the button is re-enabled but the player is neither
-           // stopped nor hidden.
+           // With no frame after the timeout, the player is stopped and hidden and the button is
+           // re-enabled.
            if (bmp == null)
            {
+             videoSourcePlayer1.SignalToStop();
+             videoSourcePlayer1.WaitForStop();
+             videoSourcePlayer1.Visible = false;
              btnScanFromCamera.Enabled = true;
              return;
            }
@@ -366,6 +374,7 @@ namespace WinQRAssistant
       catch (Exception ex)
       {
         MessageBox.Show(ex.Message);
+        this.BeginInvoke(new System.Action(() => btnScanFromCamera.Enabled = true));
       }
       return result;
     }
@@ -413,6 +422,7 @@ namespace WinQRAssistant
             // "list_007.png" for the seventh.
             string name = filename + "_" + new string('0', qrlist.Count.ToString().Length - (i + 1).ToString().Length) + (i + 1).ToString()+".png";
             image.Save(Path.Combine(fdiag.SelectedPath, name), ImageFormat.Png);
+            image.Dispose();
           }
           string s = string.Format("二维码生成完毕,共生成 {0} 张二维码图片",qrlist.Count);
           MessageBox.Show(s);
@@ -429,6 +439,7 @@ namespace WinQRAssistant
       Bitmap image = new Bitmap(Screen.PrimaryScreen.Bounds.Width, Screen.PrimaryScreen.Bounds.Height);
       Graphics mygraphics = Graphics.FromImage(image);
       mygraphics.CopyFromScreen(0, 0, 0, 0, image.Size, CopyPixelOperation.SourceCopy);
+      mygraphics.Dispose();
       return image;
     }
 
@@ -597,8 +608,8 @@ namespace WinQRAssistant
       txtQRText.Text = "";
       Button btn = sender as Button;
       btn.Enabled = false;
-      // The button is re-enabled only inside the capture delegate, on every path except a thrown
-      // exception or the no-camera return.
+      // The button is re-enabled by the capture delegate, or at once when no camera is chosen or
+      // the capture cannot be set up.
       await ScanSingleQRFromCameraAsync();
     }
 

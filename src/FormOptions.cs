@@ -37,10 +37,10 @@ namespace WinQRAssistant
 
     private void btnOK_Click(object sender, EventArgs e)
     {
-      // TryParse stores 0 when the text is not a number, so bad input gives width 0, and only
-      // negative values fall back to 600.
+      // TryParse stores 0 when the text is not a number, so bad input, like a zero or negative
+      // width, falls back to 600.
       int.TryParse(txtQRWidth.Text, out Config.QRWidth);
-      if (Config.QRWidth < 0)
+      if (Config.QRWidth <= 0)
       {
         Config.QRWidth = 600;
       }
@@ -101,6 +101,7 @@ namespace WinQRAssistant
       {
         btn.BackColor = dlg.Color;
       }
+      dlg.Dispose();
     }
 
     /// <summary>

@@ -47,6 +47,7 @@ namespace WinQRAssistant
       Bitmap bitmap = new Bitmap(Screen.PrimaryScreen.Bounds.Width, Screen.PrimaryScreen.Bounds.Height);
       Graphics g = Graphics.FromImage(bitmap);
       g.CopyFromScreen(0, 0, 0, 0, bitmap.Size, CopyPixelOperation.SourceCopy);
+      g.Dispose();
       return bitmap;
     }
     private void DrawRect()
@@ -62,6 +63,7 @@ namespace WinQRAssistant
       // (200,150) and end (50,100) give a 150 x 50 rectangle at (50,100).
       Point startPoint = new Point(_start.X < _end.X ? _start.X : _end.X, _start.Y < _end.Y ? _start.Y : _end.Y);
       g1.DrawRectangle(p1, startPoint.X, startPoint.Y, w,h);
+      g1.Dispose();
     }
 
     private void IntSwap(ref int a, ref int b)
@@ -74,15 +76,16 @@ namespace WinQRAssistant
     {
       // Refresh clears the red outline so it is not copied into the snapshot.
       this.Refresh();
-      int w = Math.Abs(End.X - Start.X);
-      int h = Math.Abs(End.Y - Start.Y);
-      // The region must be at least 1 x 1 pixel, because Bitmap rejects a zero width or height.
+      // The region is at least 1 x 1 pixel, because Bitmap rejects a zero width or height.
+      int w = Math.Max(Math.Abs(End.X - Start.X), 1);
+      int h = Math.Max(Math.Abs(End.Y - Start.Y), 1);
       Bitmap bitmap = new Bitmap(w, h);
       Graphics g = Graphics.FromImage(bitmap);
       Point startPoint = new Point(_start.X < _end.X ? _start.X : _end.X, _start.Y < _end.Y ? _start.Y : _end.Y);
       // Client coordinates serve as screen coordinates because the form is borderless and
       // maximized on the primary screen.
       g.CopyFromScreen(startPoint.X, startPoint.Y, 0, 0, bitmap.Size, CopyPixelOperation.SourceCopy);
+      g.Dispose();
       return bitmap;
     }
 
@@ -118,7 +121,7 @@ namespace WinQRAssistant
       }
       _buttonDown = false;
       Bitmap bmp = GetSnap();
-      (this.Owner as FormMain).SetPicture(GetSnap());
+      (this.Owner as FormMain).SetPicture(bmp);
       this.Close();
     }
     private bool _buttonDown;

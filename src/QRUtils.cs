@@ -64,6 +64,7 @@ namespace WinQRAssistant
                             // A null result means no code was found in this crop. Passes run from
                             // the widest view to the narrowest, and the first hit wins.
                             var jj = reader.decode(binaryBitmap);
+                            bmp.Dispose();
                             if (jj != null)
                                 return jj.Text;
                         }
@@ -145,6 +146,7 @@ namespace WinQRAssistant
                     var binaryBitmap = new BinaryBitmap(new HybridBinarizer(source));
                     var reader = new QRCodeReader();
                     var jj = reader.decode(binaryBitmap);
+                    bmpSS.Dispose();
                     if (jj != null)                    
                         return jj.Text;
                 }
@@ -166,6 +168,7 @@ namespace WinQRAssistant
             var bitmap = new Bitmap(Screen.PrimaryScreen.Bounds.Width, Screen.PrimaryScreen.Bounds.Height);
             Graphics gh = Graphics.FromImage(bitmap);
             gh.CopyFromScreen(0, 0, 0, 0, bitmap.Size);
+            gh.Dispose();
             return bitmap;
         }
 
@@ -180,7 +183,7 @@ namespace WinQRAssistant
             FilterInfoCollection videoDevices = new FilterInfoCollection(FilterCategory.VideoInputDevice);
 
             // create video source
-            VideoCaptureDevice videoSource = new VideoCaptureDevice(videoDevices[videoDevices.Count - 1].MonikerString);
+            VideoCaptureDevice videoSource = new VideoCaptureDevice(videoDevices[deviceIndex].MonikerString);
 
             VideoSourcePlayer videoPlayer = new VideoSourcePlayer();
             videoPlayer.VideoSource = videoSource;
@@ -215,7 +218,7 @@ namespace WinQRAssistant
             FilterInfoCollection videoDevices = new FilterInfoCollection(FilterCategory.VideoInputDevice);
 
             // create video source
-            VideoCaptureDevice videoSource = new VideoCaptureDevice(videoDevices[videoDevices.Count - 1].MonikerString);
+            VideoCaptureDevice videoSource = new VideoCaptureDevice(videoDevices[deviceIndex].MonikerString);
 
             VideoSourcePlayer videoPlayer = new VideoSourcePlayer();
             videoPlayer.VideoSource = videoSource;

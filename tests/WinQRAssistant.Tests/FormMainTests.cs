@@ -52,6 +52,12 @@ namespace WinQRAssistant.Tests
       Assert.Equal("", Text.Text);
       Assert.Equal("没有在文件中找到二维码图片", Status);
       Assert.Equal(new Size(200, 200), Picture.Image.Size);
+
+      string text = Ui.TempFile("text.png");
+      File.WriteAllText(text, "not a picture");
+      main.ScanImageFile(text);
+      Assert.Equal("没有在文件中找到二维码图片", Status);
+      Assert.Null(Picture.Image);
     }
 
     [Fact]
@@ -80,6 +86,19 @@ namespace WinQRAssistant.Tests
       Assert.Equal(new object[] { "cam1.png", "cam2.png" }, listed);
       Assert.Equal("第二个摄像头", Text.Text);
       Assert.Equal(1, Config.CamIndex);
+
+      Bitmap frame;
+      Assert.Equal("first camera", QRUtils.ScanQRFromCamera(0, out frame));
+    }
+
+    [Fact]
+    public void CancelledCameraChooserEnablesTheCameraButtonAgain()
+    {
+      Ui.WhenShown(f => f is FormCamChoices, chooser => Ui.Click(chooser, "btnCancel_Click"));
+      var button = Ui.Get<Button>(main, "btnScanFromCamera");
+      Ui.Click(main, "BtnScanFromCamera_Click", button);
+      Assert.False(button.Enabled);
+      Assert.True(Ui.PumpUntil(() => button.Enabled));
     }
 
     /// <summary>Shows a QR picture of text at the screen's top-left corner.</summary>
@@ -121,6 +140,17 @@ namespace WinQRAssistant.Tests
         Ui.WhenShown(f => f is FormScreen, screen => Drag(screen, MouseButtons.Right, 0, 0, 320, 320));
         Ui.Call(main, "ScanSnapshot");
         Assert.Equal("没有从截图中识别出二维码", Status);
+
+        // A drag that ends in the column where it started selects a region one pixel wide.
+        Exception error = null;
+        Ui.WhenShown(f => f is FormScreen, screen =>
+        {
+          try { Drag(screen, MouseButtons.Left, 100, 10, 100, 300); }
+          catch (Exception ex) { error = ex; screen.Close(); }
+        });
+        Ui.Call(main, "ScanSnapshot");
+        Assert.Null(error);
+        Assert.Equal(new Size(1, 290), Picture.Image.Size);
       }
       Config.SaveQRText = false;
       main.ScanImageFile(Ui.QRFile("not logged", "nolog.png"));

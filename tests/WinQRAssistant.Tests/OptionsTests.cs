@@ -46,6 +46,16 @@ namespace WinQRAssistant.Tests
       Assert.Equal(40, Config.QRXCordinate);
       Assert.Equal(80, Config.QRYCordinate);
       Assert.StartsWith("[Options]", File.ReadAllText(Ui.IniPath));
+
+      // An empty width falls back to 600, not to a width of 0.
+      using (var options = new FormOptions())
+      {
+        options.Show();
+        Ui.Get<TextBox>(options, "txtQRWidth").Text = "";
+        Ui.CloseMessageBox();
+        Ui.Click(options, "btnOK_Click");
+      }
+      Assert.Equal("600", Config.Ini.ReadString("Options", "QRWidth", ""));
     }
 
     [Fact]

@@ -319,17 +319,17 @@ namespace WinQRAssistant
 
            videoSourcePlayer1.Start();
            Bitmap bmp;
-           int startime = System.Environment.TickCount;
-           int inteval;
+           int startTick = System.Environment.TickCount;
+           int interval;
            // Polls for the first frame for up to 5000 ms, pumping messages so the player can paint
            // and deliver frames; Math.Abs keeps the elapsed time positive if TickCount wraps past
            // int.MaxValue.
            do
            {
              bmp = videoSourcePlayer1.GetCurrentVideoFrame();
-             inteval = System.Math.Abs(System.Environment.TickCount - startime);
+             interval = System.Math.Abs(System.Environment.TickCount - startTick);
              Application.DoEvents();
-           } while (bmp == null && inteval < 5000);
+           } while (bmp == null && interval < 5000);
            // With no frame after the timeout, the player is stopped and hidden and the button is
            // re-enabled.
            if (bmp == null)
@@ -383,7 +383,7 @@ namespace WinQRAssistant
       return await System.Threading.Tasks.Task.Run(() => ScanSingleQRFromCamera());
     }
 
-    private void QREcodeTextFileLines()
+    private void QREncodeTextFileLines()
     {
       OpenFileDialog diag = new OpenFileDialog()
       {
@@ -489,7 +489,7 @@ namespace WinQRAssistant
 
     private void tsmiBatchQREncode_Click(object sender, EventArgs e)
     {
-      QREcodeTextFileLines();
+      QREncodeTextFileLines();
     }
 
     private void tsmiSnapQR_Click(object sender, EventArgs e)

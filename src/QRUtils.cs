@@ -63,10 +63,10 @@ namespace WinQRAssistant
                             var reader = new QRCodeReader();
                             // A null result means no code was found in this crop. Passes run from
                             // the widest view to the narrowest, and the first hit wins.
-                            var jj = reader.decode(binaryBitmap);
+                            var result = reader.decode(binaryBitmap);
                             bmp.Dispose();
-                            if (jj != null)
-                                return jj.Text;
+                            if (result != null)
+                                return result.Text;
                         }
                     }
                 }
@@ -145,10 +145,10 @@ namespace WinQRAssistant
                     var source = new BitmapLuminanceSource(bmpSS);
                     var binaryBitmap = new BinaryBitmap(new HybridBinarizer(source));
                     var reader = new QRCodeReader();
-                    var jj = reader.decode(binaryBitmap);
+                    var result = reader.decode(binaryBitmap);
                     bmpSS.Dispose();
-                    if (jj != null)                    
-                        return jj.Text;
+                    if (result != null)                    
+                        return result.Text;
                 }
             }
             catch

@@ -593,11 +593,10 @@ namespace WinQRAssistant
 
     private void tsmiHelpUpdateLog_Click(object sender, EventArgs e)
     {
-      string content=Resources.UPLOG;
       FormShowText frm = new FormShowText()
       {
         Text = "更新日志",
-        Content = content
+        Content = Resources.UPLOG
       };
       frm.ShowDialog();
     }
@@ -629,7 +628,6 @@ namespace WinQRAssistant
          {
            videoSourcePlayer1.Location = picQR.Location;
            videoSourcePlayer1.Size = picQR.Size;
-           double hwrate = 1.0 * videoSourcePlayer1.Width / videoSourcePlayer1.Height;
            // Fits the player inside picQR's box at the camera aspect CamWHRate: with a 240x240 box
            // and a rate of 4/3, w = 320 is too wide, so the height becomes 180.
            int w = Convert.ToInt32(Config.CamWHRate * videoSourcePlayer1.Height);

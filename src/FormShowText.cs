@@ -18,7 +18,7 @@ namespace WinQRAssistant
       {
         // Each wheel notch is 120, so one notch changes the size by one point, and integer
         // division ignores smaller deltas; the size is held to 5–100.
-        float size = this.textBox1.Font.Size + e.Delta / 120; ;
+        float size = this.textBox1.Font.Size + e.Delta / 120;
         size = size < 5 ? 5 : size;
         size = size > 100 ? 100 : size;
         this.textBox1.Font = new Font(textBox1.Font.FontFamily, size);

@@ -50,7 +50,6 @@ namespace WinQRAssistant
                             int xOffset = (int)(image.Width * f / 2.5 / frame), yOffset = (int)(image.Height * f / 2.5 / frame);
                             var cutRegion = new Rectangle(xOffset, yOffset, image.Width - xOffset * 2, image.Height - yOffset * 2);
                             var bmp = new Bitmap(screen.Bounds.Width, screen.Bounds.Height);
-                            double scaleFactor = (double)screen.Bounds.Width / cutRegion.Width;
                             using (var g = Graphics.FromImage(bmp))
                             {
                                 // The crop is stretched back to the full screen size, so a small
@@ -82,7 +81,6 @@ namespace WinQRAssistant
 
         public static Image GenQRImage(string strContent, string textEncoding, int imageWidth, Color color, int margin)
         {
-            Image foregroundImage = null;
             try
             {
                 var options = new QrCodeEncodingOptions()
@@ -107,14 +105,12 @@ namespace WinQRAssistant
                     ReplaceImageColor(ref foreImageTmp, Color.Black, color);
                 }
 
-                foregroundImage = foreImageTmp;
-                return foregroundImage;
+                return foreImageTmp;
             }
             catch
             {
-                // The result is null when encoding fails, since the assignment above is never
-                // reached.
-                return foregroundImage;
+                // The result is null when encoding fails.
+                return null;
             }
         }
 
@@ -136,7 +132,6 @@ namespace WinQRAssistant
                     var cutRegion = new Rectangle(xOffset, yOffset, bmp.Width - xOffset * 2, bmp.Height - yOffset * 2);
 
                     var bmpSS = new Bitmap(bmp.Width, bmp.Height);
-                    double scaleFactor = (double)bmp.Width / cutRegion.Width;
                     using (var g = Graphics.FromImage(bmpSS))
                     {
                         g.DrawImage(bmp, new Rectangle(0, 0, bmpSS.Width, bmpSS.Height), cutRegion, GraphicsUnit.Pixel);
